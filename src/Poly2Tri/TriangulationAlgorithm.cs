@@ -1,0 +1,13 @@
+#region Namespaces
+#endregion
+
+
+namespace Poly2Tri{
+    /// <summary>
+    /// DTSweep is the only member, so it is also the default.
+    /// </summary>
+    public enum TriangulationAlgorithm
+    {
+        DTSweep,
+    }
+}
