@@ -5,7 +5,7 @@ using UnityEngine.UI; //Required to use fields and functions associated with UI 
 using GoogleMobileAds.Api; //Google mobile ad API.
 using System;
 using System.Runtime.InteropServices; //Interoperator service
-using GoogleMobileAds.ios;
+using GoogleMobileAds.iOS;
 using UnityEngine.SceneManagement;
 using UnityEngine.Advertisements; //For video ads
 
