@@ -29,6 +29,7 @@ public class tilte_script : MonoBehaviour {
 
 		if (loadedbackgroundmusic == null) {
 			backgroundmusic.name = "LoadedMusic";
+			DontDestroyOnLoad (backgroundmusic);
 		}else if(loadedbackgroundmusic != null){		
 			Destroy(backgroundmusic);
 		}
@@ -239,5 +240,14 @@ public class tilte_script : MonoBehaviour {
 		clicksound ();
 		GameObject language = GameObject.Find ("Canvas").transform.FindChild ("Language Menu").gameObject;
 		language.SetActive (false);
+	}
+
+	/// <summary>
+	/// The Language Menu's buttons: stores the chosen language, 0 English, 1 Portuguese, 2 Spanish,
+	/// 3 German, 4 Indonesian, 5 Russian.
+	/// </summary>
+	public void selectlanguage(int code){
+		clicksound ();
+		PlayerPrefs.SetInt ("language", code);
 	}
 }

@@ -247,7 +247,7 @@ public class Player
 	{
 		string[] names = chain.Split('.');
 		object value = names[0] == "GameObject" ? (object)go
-			: go.components.FirstOrDefault(c => c.GetType().Name == names[0]);
+			: go.components.FirstOrDefault(c => IsNamed(c.GetType(), names[0]));
 		if (value == null) throw new ArgumentException(go.name + " has no " + names[0]);
 		foreach (string name in names.Skip(1))
 		{
@@ -260,6 +260,12 @@ public class Player
 			if (value == null) return null;
 		}
 		return value;
+	}
+
+	static bool IsNamed(Type type, string name)
+	{
+		for (; type != null; type = type.BaseType) if (type.Name == name) return true;
+		return false;
 	}
 
 	static string Format(object value)

@@ -85,10 +85,13 @@ static class Scenes
 			"Canvas/credits | Image Button",
 			"!Canvas/Language Menu | Image",
 			"Canvas/Language Menu/close | Image Button",
+			"Canvas/Language Menu/English | Image Button", "Canvas/Language Menu/Portuguese | Image Button",
+			"Canvas/Language Menu/Spanish | Image Button", "Canvas/Language Menu/German | Image Button",
+			"Canvas/Language Menu/Indonesian | Image Button", "Canvas/Language Menu/Russian | Image Button",
 			"Canvas/Language | Image Button",
 			"Canvas/facebook | Image Button", "Canvas/twitter | Image Button", "Canvas/youtube | Image Button",
 			"Canvas/share | Image Button",
-			"Music | AudioSource{clip=120}",
+			"Music | AudioSource{clip=120} music_sound",
 			"click | AudioSource{clip=0.2}",
 			"IAP_Manager | IAP_Manager",
 		});
@@ -103,6 +106,12 @@ static class Scenes
 		Click("Canvas/Credits/close", () => title().closecredits());
 		Click("Canvas/Language", () => title().displaylanguage());
 		Click("Canvas/Language Menu/close", () => title().closelanguage());
+		string[] languages = { "English", "Portuguese", "Spanish", "German", "Indonesian", "Russian" };
+		for (int code = 0; code < languages.Length; code++)
+		{
+			int chosen = code;
+			Click("Canvas/Language Menu/" + languages[code], () => title().selectlanguage(chosen));
+		}
 		Click("Canvas/facebook", () => title().openfacebooklike());
 		Click("Canvas/twitter", () => title().opentwitterlike());
 		Click("Canvas/youtube", () => title().openyoutube());
@@ -216,6 +225,7 @@ static class Scenes
 		"Main Camera | Camera{orthographicSize=8} game_script{xmin=0;xmax=400;gametime=300}",
 		"Boundary", "Boundary/left | BoxCollider2D", "Boundary/right | BoxCollider2D",
 		"click | AudioSource{clip=0.2}",
+		"Music | AudioSource{clip=120} music_sound",
 		"Level_Objects",
 		"Canvas | GUI_script",
 		"Canvas/EventSystem | TouchInputModule StandaloneInputModule",
