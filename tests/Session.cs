@@ -31,6 +31,26 @@ class Session
 		return Output.ToString();
 	}
 
+	/// <summary>Loads a level and taps its mission box away, as a player starting it does.</summary>
+	public Session Play(string scene)
+	{
+		Load(scene);
+		Run("wait 0.1", "click \"Canvas/Mission Box\"", "click \"Canvas/Mission Box\"", "wait 0.1");
+		return this;
+	}
+
+	public game_script Game { get { return Get<game_script>("Main Camera"); } }
+
+	/// <summary>Presses Switch until the named vehicle is selected.</summary>
+	public Session SwitchTo(string vehicle)
+	{
+		for (int i = 0; i < Game.vehicles.Length && Game.vehicles[Game.vehicleindex].name != vehicle; i++)
+			Run("click \"Canvas/Control button/Switch\"");
+		Assert.Equal(vehicle, Game.vehicles[Game.vehicleindex].name);
+		Run("wait 0.1");
+		return this;
+	}
+
 	public GameObject Find(string path) { return Player.Find(path); }
 
 	public T Get<T>(string path) { return Player.Find(path).GetComponent<T>(); }

@@ -244,6 +244,7 @@ static class Scenes
 		"Canvas/Control button/Switch/Timer/time | Text",
 		"Canvas/Control button/joystick | Image",
 		"Canvas/Control button/head | Image Joystick",
+		"Canvas/Control button/scrollbar | InputAxisScrollbar{axis=Vertical}",
 		"!Canvas/Pause Menu | Image",
 		"Canvas/Pause Menu/background | Image", "Canvas/Pause Menu/paused_title | Image",
 		"Canvas/Pause Menu/resume | Image Button", "Canvas/Pause Menu/restart | Image Button",
@@ -266,20 +267,59 @@ static class Scenes
 		"Canvas/arrow | Image{enabled=0} arrow",
 	};
 
+	/// <summary>The vehicle a level's mission starts with (the others follow in table order).</summary>
+	static readonly Dictionary<string, string> FirstVehicle = new Dictionary<string, string> {
+		{ "City_Level_4", "Telescopic Crane" }, { "City_Level_8", "Tipper" }, { "City_Level_9", "Firetruck" },
+	};
+
 	/// <summary>Lines a level adds or changes over the common level, by scene name.</summary>
-	static readonly Dictionary<string, string[]> LevelExtras = new Dictionary<string, string[]>();
+	static readonly Dictionary<string, string[]> LevelExtras = new Dictionary<string, string[]> {
+		{ "City_Level_4", new[] {
+			"Main Camera | game_script{useobjectspositioning=1;objectcount=1;usenocheckpointarrangedetector=1}",
+			"Level_Objects/crate | Rigidbody2D BoxCollider2D @22,0",
+			"Level_Objects/depot | BoxCollider2D{isTrigger=1} position_detector{target=Level_Objects/crate;index=0} @40,0",
+		} },
+		{ "City_Level_8", new[] {
+			"Main Camera | game_script{usegobjectsfilldetector=1;usenocheckpointfilldetector=1;intermediatefillbox=1;useintermediatefillarrow=1;filldirection=0;"
+				+ "intermediatefillstringenglishtext=Well done! Now drive the load to the depot.;"
+				+ "intermediatefillstringportugesetext=Muito bem! Agora leve a carga ao depósito.;"
+				+ "intermediatefillstringspanishtext=¡Bien hecho! Ahora lleva la carga al depósito.;"
+				+ "intermediatefillstringgermantext=Gut gemacht! Bringen Sie die Ladung jetzt zum Depot.;"
+				+ "intermediatefillstringindonesiantext=Bagus! Sekarang bawa muatan ke depot.;"
+				+ "intermediatefillstringrussiantext=Отлично! Теперь отвезите груз на склад.}",
+			"Level_Objects/crate | Rigidbody2D BoxCollider2D @50,0",
+			"Level_Objects/truck bed | BoxCollider2D{isTrigger=1} fill_detector{objects=Level_Objects/crate} @58,0",
+		} },
+		{ "City_Level_9", new[] {
+			"Main Camera | game_script{usefire=1;firecount=1;usenocheckpointfire=1}",
+			"Level_Objects/Fire | SpriteRenderer BoxCollider2D{isTrigger=1} fire_script{waterneeded=3} @30,0",
+		} },
+		{ "City_Level_12", new[] {
+			"Main Camera | game_script{checkpoints=Level_Objects/checkpoint0,Level_Objects/checkpoint1}",
+			"Level_Objects/checkpoint0 | BoxCollider2D{isTrigger=1} checkpoint_script{missionstring=Drive to the yellow marker.;character=Sprites/characters/policeman} @30,0",
+			"!Level_Objects/checkpoint1 | BoxCollider2D{isTrigger=1} checkpoint_script{missionstring=Now park at the police station.;character=Sprites/characters/policeman} @60,0",
+		} },
+		{ "City_Level_13", new[] {
+			"Main Camera | game_script{usegametimer=1;gametime=20}",
+			"Level_Objects/mine | SpriteRenderer BoxCollider2D mine_script{target=Police Car/body} @20,0",
+			"!Level_Objects/mine/explosion | SpriteRenderer Animation{clip=1.4} AudioSource{clip=1} explosion{explosion_sound=Level_Objects/mine/explosion}",
+		} },
+	};
 
 	static void Level(string scene, string area, int number)
 	{
 		var lines = new List<string>(LevelTable);
-		for (int i = 0; i < VehicleTable.Length; i++) lines.AddRange(VehicleLines(VehicleTable[i], 10 + 12 * i));
+		string first;
+		FirstVehicle.TryGetValue(scene, out first);
+		string[] order = VehicleNames.OrderBy(v => v == first ? 0 : 1).ToArray();
+		for (int i = 0; i < order.Length; i++) lines.AddRange(VehicleLines(VehicleTable[Array.IndexOf(VehicleNames, order[i])], 10 + 12 * i));
 		int next = Array.IndexOf(Areas, area) + 1;
 		string leveltoload = area == "Bonus" ? "Main_Menu"
 			: number < 15 ? area + "_Level_" + (number + 1)
 			: next < Areas.Length ? Areas[next] + "_Levels" : "Main_Menu";
 		string reward = area == "Bonus" ? "" : area.ToLowerInvariant().Replace("docks", "dock") + "reward=1;";
 		lines.Add("Main Camera | game_script{" + reward + "currentlevel=" + number + ";rewardlevel=" + (number + 1)
-			+ ";leveltoload=" + leveltoload + ";vehicles=" + string.Join(",", VehicleNames) + "}");
+			+ ";leveltoload=" + leveltoload + ";vehicles=" + string.Join(",", order) + "}");
 		string[] extras;
 		if (LevelExtras.TryGetValue(scene, out extras)) lines.AddRange(extras);
 		SceneTable.Build(lines);
