@@ -94,13 +94,26 @@ static class SceneTable
 		int brace = token.IndexOf('{');
 		Type type = TypeNamed(brace < 0 ? token : token.Substring(0, brace));
 		Component c = go.GetComponent(type);
-		if (c == null) c = go.AddComponent(type);
+		if (c == null) c = Serialized(go.AddComponent(type));
 		if (brace < 0) return;
 		foreach (string pair in token.Substring(brace + 1, token.Length - brace - 2).Split(';'))
 		{
 			string[] kv = pair.Split(new[] { '=' }, 2);
 			SetMember(c, kv[0].Trim(), kv[1].Trim(), late);
 		}
+	}
+
+	/// <summary>As a scene file does, gives a script's public arrays and strings empty values rather than null.</summary>
+	static Component Serialized(Component c)
+	{
+		if (!(c is MonoBehaviour)) return c;
+		foreach (FieldInfo field in c.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public))
+		{
+			if (field.GetValue(c) != null) continue;
+			if (field.FieldType == typeof(string)) field.SetValue(c, string.Empty);
+			else if (field.FieldType.IsArray) field.SetValue(c, Array.CreateInstance(field.FieldType.GetElementType(), 0));
+		}
+		return c;
 	}
 
 	static float Number(string s) { return float.Parse(s, CultureInfo.InvariantCulture); }

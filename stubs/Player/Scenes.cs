@@ -150,16 +150,18 @@ static class Scenes
 	/// One of every vehicle game_script names: "name | sounds | child: components | ...".
 	/// Sounds: E EngineSound, 1 2 3 joint_sound1-3 (each on its own AudioSource), O Orientation_script.
 	/// Shorthands: RB Rigidbody2D, BC BoxCollider2D, HJ HingeJoint2D, SJ SliderJoint2D,
-	/// HOOK a trigger hook, ROPE>x a rope (linerendererclass) down to child x, wheels two wheel joints.
+	/// HOOK a trigger hook, ROPE>x a rope (linerendererclass) down to child x, wheels two wheel joints;
+	/// the child "." is the vehicle itself.
 	/// </summary>
 	static readonly string[] VehicleTable = {
-		"Police Car | E | body: RB BC | wheels",
+		"Police Car | E | body: RB BC | wheels | siren: AudioSource{clip=3} | .: police_sound{policesound=$/siren}"
+			+ " | lights: lights_stop_police | !lights/Light: SpriteRenderer",
 		"Ambulance | E | body: RB BC | wheels",
 		"Car | E | body: RB BC | wheels",
 		"Pickup | E | body: RB BC | wheels",
 		"Tipper | E 1 O | body: RB BC HJ | wheels",
 		"Cement Truck | E | body: RB BC | cement: ParticleSystem cement_mixer_script | wheels",
-		"Road Roller | E | body: RB BC | wheels",
+		"Road Roller | E | body: RB BC | wheels | beacon | beacon/blinker: orange_blink | !beacon/blinker/orange_light: SpriteRenderer",
 		"Bulldozer | E 1 3 O | body: RB BC HJ | arm: RB HJ | wheels",
 		"Container Truck | E | body: RB BC | wheels",
 		"Trailer | E | body: RB BC | wheels",
@@ -176,7 +178,7 @@ static class Scenes
 		"Tower Crane | 2 | body: RB BC ROPE>hook | arm: RB SJ | hook: RB HOOK",
 		"Gantry Crane | 2 | body: RB BC ROPE>hook | leg1: RB SJ | hook: RB | hook/jointpoint1: HOOK | hook/jointpoint2: HOOK",
 		"Gantry Crane Train | E 2 | body: RB BC ROPE>hook | leg1: RB SJ | hook: RB | hook/jointpoint1: HOOK | hook/jointpoint2: HOOK | wheels",
-		"Locomotive | | body: RB BC | wheels",
+		"Locomotive | | body: RB BC | wheels | .: AudioSource{clip=5} locomotive",
 		"Bascule Bridge | 1 | body: RB BC HJ",
 		"Police Helicopter | 1 | body: RB BC",
 		"Cargo Helicopter | 1 | body: RB BC ROPE>hook | hook: RB HOOK",
@@ -206,7 +208,9 @@ static class Scenes
 		{
 			if (child == "wheels") { lines.Add("$/wheel1 | RB WheelJoint2D @-1,-1"); lines.Add("$/wheel2 | RB WheelJoint2D @1,-1"); continue; }
 			string[] kv = child.Split(new[] { ':' }, 2);
-			lines.Add("$/" + kv[0].Trim() + " | " + kv[1].Trim());
+			string path = kv[0].Trim();
+			string line = path == "." ? "$" : path.StartsWith("!") ? "!$/" + path.Substring(1) : "$/" + path;
+			lines.Add(kv.Length > 1 ? line + " | " + kv[1].Trim() : line);
 		}
 		return lines.Select(l => Expand(l).Replace("$", name));
 	}
@@ -255,7 +259,7 @@ static class Scenes
 		"Canvas/Gameover Menu/background | Image", "Canvas/Gameover Menu/gameover_title | Image",
 		"Canvas/Gameover Menu/restart | Image Button", "Canvas/Gameover Menu/mainmenu | Image Button",
 		"Canvas/Gameover Menu/video | Image Button",
-		"!Canvas/Mission Successful Menu | Image",
+		"!Canvas/Mission Successful Menu | Image AudioSource{clip=2} missionsuccessfulsound",
 		"Canvas/Mission Successful Menu/background | Image",
 		"Canvas/Mission Successful Menu/missionsuccessful_title | Image",
 		"Canvas/Mission Successful Menu/restart | Image Button", "Canvas/Mission Successful Menu/mainmenu | Image Button",
@@ -270,7 +274,21 @@ static class Scenes
 	/// <summary>The vehicle a level's mission starts with (the others follow in table order).</summary>
 	static readonly Dictionary<string, string> FirstVehicle = new Dictionary<string, string> {
 		{ "City_Level_4", "Telescopic Crane" }, { "City_Level_8", "Tipper" }, { "City_Level_9", "Firetruck" },
+		{ "City_Level_6", "Firetruck" }, { "City_Level_10", "Firetruck" }, { "City_Level_14", "Firetruck" },
+		{ "Docks_Level_6", "Tug Boat" }, { "Docks_Level_8", "Container Ship Hook" }, { "Docks_Level_13", "Firetruck" },
+		{ "Desert_Level_6", "Firetruck" },
 	};
+
+	const string Crate = "Level_Objects/crate | Rigidbody2D BoxCollider2D @22,0";
+	const string FillBed = "Level_Objects/bed | BoxCollider2D{isTrigger=1} fill_detector{objects=Level_Objects/crate} @40,0";
+	const string Depot = "Level_Objects/depot | BoxCollider2D{isTrigger=1} position_detector{target=Level_Objects/crate;index=0} @60,0";
+	const string HiddenFire = "!Level_Objects/Fire | SpriteRenderer BoxCollider2D{isTrigger=1} fire_script{waterneeded=3} @30,0";
+	const string LockedSwitch = "Canvas/Control button/Switch | Button{interactable=0} Image{enabled=0}";
+
+	static string Blast(string path, string script)
+	{
+		return "!" + path + " | SpriteRenderer Animation{clip=1.4} AudioSource{clip=1} " + script + "{explosion_sound=" + path + "}";
+	}
 
 	/// <summary>Lines a level adds or changes over the common level, by scene name.</summary>
 	static readonly Dictionary<string, string[]> LevelExtras = new Dictionary<string, string[]> {
@@ -298,6 +316,82 @@ static class Scenes
 			"Main Camera | game_script{checkpoints=Level_Objects/checkpoint0,Level_Objects/checkpoint1}",
 			"Level_Objects/checkpoint0 | BoxCollider2D{isTrigger=1} checkpoint_script{missionstring=Drive to the yellow marker.;character=Sprites/characters/policeman} @30,0",
 			"!Level_Objects/checkpoint1 | BoxCollider2D{isTrigger=1} checkpoint_script{missionstring=Now park at the police station.;character=Sprites/characters/policeman} @60,0",
+		} },
+		{ "City_Level_1", new[] {
+			"Main Camera | shake_screen",
+			"!Main Camera/earthquake_audio | AudioSource{clip=9} eartquake_sound",
+			"Level_Objects/earthquake | BoxCollider2D{isTrigger=1} earthquake{fireman=Sprites/characters/fireman} @30,0",
+			"!Canvas/black | Image{color=0,0,0,0} blackout",
+			"!Canvas/minutes | Text{text=A few minutes later...}",
+		} },
+		{ "City_Level_2", new[] {
+			"Main Camera | city_level2 game_script{checkpoints=Level_Objects/checkpoint,Level_Objects/station}", LockedSwitch,
+			"Level_Objects/checkpoint | BoxCollider2D{isTrigger=1} checkpoint_script @30,0",
+			"!Level_Objects/station | BoxCollider2D{isTrigger=1} checkpoint_script{missionstring=Switch to the Ambulance and drive to the hospital.;character=Sprites/characters/doctor} @80,0",
+		} },
+		{ "City_Level_5", new[] {
+			"Main Camera | city_level_5 level_city5{check=Level_Objects/check} game_script{usegobjectsfilldetector=1;useobjectspositioning=1;objectcount=1}",
+			Crate, FillBed, Depot, "!Level_Objects/check | SpriteRenderer",
+		} },
+		{ "City_Level_6", new[] {
+			"Main Camera | game_script{usefire=1;firecount=1}", HiddenFire.Substring(1),
+			"Level_Objects/transformer | Rigidbody2D BoxCollider2D city_levle_6 @50,0",
+		} },
+		{ "City_Level_7", new[] {
+			"Main Camera | city_level7 game_script{usegobjectsfilldetector=1}", LockedSwitch, Crate, FillBed,
+			"Level_Objects/pipe | SpriteRenderer Rigidbody2D PolygonCollider2D City_Level_7 @70,0",
+			Blast("Level_Objects/pipe/explosion", "explosion"),
+			"Level_Objects/stem | Rigidbody2D BoxCollider2D @72,0",
+		} },
+		{ "City_Level_10", new[] {
+			"Main Camera | game_script{usefire=1;firecount=1}", HiddenFire.Substring(1),
+			"Level_Objects/transformer | Rigidbody2D BoxCollider2D city_levle_10 @50,0",
+		} },
+		{ "City_Level_11", new[] {
+			"Level_Objects/signal | signal @40,0", "Level_Objects/signal/red | SpriteRenderer",
+			"Level_Objects/signal/yellow | SpriteRenderer", "Level_Objects/signal/green | SpriteRenderer",
+			"Level_Objects/barrier | orange_blink_always @50,0", "!Level_Objects/barrier/orange_light | SpriteRenderer",
+			"Level_Objects/stopper | stopper_light @60,0", "!Level_Objects/stopper/orange_light | SpriteRenderer",
+			"Level_Objects/glass | SpriteRenderer transparency_script{transparency=0.4} @70,0",
+			"Level_Objects/warning | SpriteRenderer transparency_script{transparency=0.6;special=1} @72,0",
+			"Level_Objects/mist | move_mist{direction=1} @0,5",
+			"Level_Objects/flyover @90,0", "Level_Objects/flyover/body | Rigidbody2D HingeJoint2D",
+			"Level_Objects/flyover/sensor | BoxCollider2D{isTrigger=1} police_flyover",
+		} },
+		{ "City_Level_14", new[] {
+			"Main Camera | City_level_14{fireman=Sprites/characters/fireman} game_script{usegobjectsfilldetector=1;firecount=1;gametime=60}",
+			Crate, FillBed, HiddenFire,
+		} },
+		{ "Docks_Level_6", new[] {
+			"Tug Boat | Docks_Level_6", "Barge Boat | Docks_Level_6", "Container Ship | Docks_Level_6",
+		} },
+		{ "Docks_Level_8", new[] {
+			"Main Camera | game_script{useintermediateshiparrow=1;shipdirection=0}",
+			"Level_Objects/container | SpriteRenderer @30,0", "Level_Objects/container/marker | SpriteRenderer Docks_Level_8",
+			"Level_Objects/cargo ship | Rigidbody2D Automatic_Ship @40,0",
+			"Level_Objects/barge | SpriteRenderer barge_sinking @50,0",
+			"Level_Objects/moored ship | Rigidbody2D HingeJoint2D Ship_hooked @60,0",
+			"Level_Objects/waves | wavecreator{Brick=Level_Objects/waves/brick;offeset=3} @80,-2",
+			"Level_Objects/waves/brick | SpriteRenderer Rigidbody2D",
+		} },
+		{ "Docks_Level_13", new[] {
+			"Main Camera | Docks_level_13{fireman=Sprites/characters/fireman} game_script{usegobjectsfilldetector=1;firecount=1;gametime=60}",
+			Crate, FillBed, HiddenFire, "Level_Objects/Wagon | SpriteRenderer @35,0",
+			Blast("Level_Objects/Wagon/explosion", "Level_13_Explosion"),
+		} },
+		{ "Desert_Level_6", new[] {
+			"Main Camera | Desert_level_6{fireman=Sprites/characters/fireman;crate=Level_Objects/crate} game_script{usegobjectsfilldetector=1;firecount=1;gametime=90}",
+			Crate, FillBed, HiddenFire, "Level_Objects/Wagon | SpriteRenderer @35,0",
+			Blast("Level_Objects/Wagon/explosion", "Level_13_Explosion"),
+			"!Level_Objects/checkpoint | BoxCollider2D{isTrigger=1} checkpoint_script @100,0",
+		} },
+		{ "Desert_Level_15", new[] {
+			"Main Camera | desert_Level_15_script{checkpoint=Level_Objects/checkpoint} game_script{useobjectspositioning=1;objectcount=1}",
+			Crate, Depot, "Level_Objects/checkpoint | BoxCollider2D{isTrigger=1} checkpoint_script @100,0",
+		} },
+		{ "Nuclear_Level_3", new[] {
+			"Main Camera | game_script{useobjectspositioning=1;objectcount=1}", Crate, Depot,
+			"Level_Objects/metro | SpriteRenderer metro @200,0",
 		} },
 		{ "City_Level_13", new[] {
 			"Main Camera | game_script{usegametimer=1;gametime=20}",
