@@ -23,9 +23,9 @@ public class Player
 	public Player(TextWriter output, TextWriter log = null, string prefsFile = null, RuntimePlatform platform = RuntimePlatform.LinuxPlayer)
 	{
 		this.output = output;
+		Engine.Reset();
 		Engine.Output = output;
 		Engine.Log = log ?? Console.Error;
-		Engine.Reset();
 		Engine.SceneBuilder = Scenes.Build;
 		PlayerPrefs.UseFile(prefsFile);
 		Application.platform = platform;

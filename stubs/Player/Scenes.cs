@@ -6,7 +6,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text.RegularExpressions;
 using UnityEngine;
-using UnityStandardAssets.CrossPlatformInput;
 
 static class Scenes
 {
