@@ -248,14 +248,13 @@ namespace UnityEngine
 		{
 			foreach (Invocation inv in invokes.ToList())
 			{
-				while (invokes.Contains(inv) && !inv.owner.destroyed && inv.next <= Time.time + 1e-6)
+				while (invokes.Contains(inv) && inv.next <= Time.time + 1e-6)
 				{
 					try { inv.method.Invoke(inv.owner, null); }
 					catch (TargetInvocationException e) { Report(e.InnerException); }
 					if (inv.rate <= 0) { invokes.Remove(inv); break; }
 					inv.next += inv.rate;
 				}
-				if (inv.owner.destroyed) invokes.Remove(inv);
 			}
 		}
 
@@ -289,10 +288,7 @@ namespace UnityEngine
 		static void RunCoroutines()
 		{
 			foreach (Coroutine co in coroutines.ToList())
-			{
-				if (co.done || co.owner.destroyed) { coroutines.Remove(co); continue; }
 				if (coroutines.Contains(co) && Ready(co)) Advance(co);
-			}
 		}
 
 		static void Advance(Coroutine co)

@@ -109,14 +109,11 @@ namespace UnityEngine
 			components.Add(c);
 		}
 
-		/// <summary>The active object with this name, or at this path from a root ("Canvas/Buttons").</summary>
+		/// <summary>The first active object with this name.</summary>
 		public static GameObject Find(string name)
 		{
 			foreach (GameObject go in Engine.SceneObjects())
-			{
-				if (!go.activeInHierarchy) continue;
-				if (name.Contains("/") ? go.transform.Path() == name.TrimStart('/') : go.name == name) return go;
-			}
+				if (go.activeInHierarchy && go.name == name) return go;
 			return null;
 		}
 	}
