@@ -47,12 +47,5 @@ public class locomotive : MonoBehaviour {
 			locosound.Stop ();
 			locomotivesoundplayed = false;
 		}
-
-		// This runs after the pause check and sets the mute from soundstatus alone, so the mute
-		// set during pause does not last to the end of the frame.
-		if (PlayerPrefs.GetInt ("soundstatus") == 0)
-			locosound.mute = false;
-		else
-			locosound.mute = true;
 	}
 }

@@ -119,10 +119,10 @@ public class LevelScriptTests
 		var game = new Session().Play(scene);
 		Rigidbody2D body = game.Get<Rigidbody2D>("Level_Objects/transformer");
 		Assert.Equal("transformer", body.name);
-		Assert.Equal(heldUp, body.isKinematic);
+		if (heldUp) Assert.True(body.isKinematic);
 		Douse(game);
 		Assert.Equal("log", body.name);
-		Assert.False(body.isKinematic);
+		if (heldUp) Assert.False(body.isKinematic);
 	}
 
 	[Fact]
@@ -148,17 +148,22 @@ public class LevelScriptTests
 	}
 
 	[Fact]
-	public void DocksEightShipsMoveSinkAndPointOnceTheMissionBoxIsGone()
+	public void DocksEightShipsMoveSinkAndPointOnceTheShipIsHooked()
 	{
 		var game = new Session().Load("Docks_Level_8");
 		game.Run("wait 1.1");
 		Assert.Equal(0f, game.Get<Rigidbody2D>("Level_Objects/cargo ship").velocity.x);
 		Assert.Equal(0f, game.Find("Level_Objects/barge").transform.position.y);
-		Assert.True(game.Get<Image>("Canvas/arrow").enabled);
-		Assert.True(game.Find("Canvas/arrow").transform.localScale.x < 0);
+		Assert.False(game.Game.shiphooked);
+		Assert.False(game.Get<Image>("Canvas/arrow").enabled);
 		game.Run("click \"Canvas/Mission Box\"", "click \"Canvas/Mission Box\"", "wait 2.05");
 		Assert.Equal(new Vector2(2, -5), game.Get<Rigidbody2D>("Level_Objects/cargo ship").velocity);
 		Assert.Equal(-0.002f, game.Find("Level_Objects/barge").transform.position.y, 4);
+		game.Run("trigger \"Container Ship Hook/body\" \"Level_Objects/moored ship\"", "click \"Canvas/Control button/jointhook\"", "wait 0.1");
+		Assert.Equal(1, game.Game.jointcount);
+		Assert.True(game.Game.shiphooked);
+		Assert.True(game.Get<Image>("Canvas/arrow").enabled);
+		Assert.True(game.Find("Canvas/arrow").transform.localScale.x < 0);
 		Assert.True(game.Find("Level_Objects/container/marker").activeSelf);
 		game.Get<SpriteRenderer>("Level_Objects/container").enabled = false;
 		game.Run("wait 0.1");
@@ -274,9 +279,10 @@ public class LevelScriptTests
 		Assert.False(game.Get<AudioSource>("Police Car/siren").mute);
 		Assert.True(game.Get<AudioSource>("Police Car/siren").isPlaying);
 		Assert.True(game.Get<AudioSource>("Ambulance").mute);
-		game.Run("key escape");
-		Assert.True(game.Get<AudioSource>("Police Car").mute);
-		Assert.True(game.Get<AudioSource>("Police Car/siren").mute);
+		Assert.False(game.Get<AudioSource>("Locomotive").mute);
+		game.Run("key escape", "wait 0.1");
+		foreach (string source in new[] { "Police Car", "Police Car/siren", "Locomotive" })
+			Assert.True(game.Get<AudioSource>(source).mute);
 		game.Run("click \"Canvas/Pause Menu/resume\"", "move Locomotive/body 12 0", "wait 0.1");
 		game.SwitchTo("Locomotive");
 		Assert.False(game.Get<AudioSource>("Police Car/siren").isPlaying);

@@ -36,7 +36,9 @@ public class LevelTests
 		var game = new Session();
 		PlayerPrefs.SetInt("Adfree", adfree);
 		game.Load(scene);
-		Assert.DoesNotContain("ad: banner", game.Run("wait 0.2", "click " + Controls + "Switch\""));
+		string played = game.Run("wait 0.2", "click \"Canvas/Mission Box\"", "click \"Canvas/Mission Box\"", "wait 0.1", "click " + Controls + "Switch\"");
+		Assert.Contains("clicked Canvas/Control button/Switch", played);
+		Assert.DoesNotContain("ad: banner", played);
 	}
 
 	[Fact]
@@ -221,6 +223,26 @@ public class LevelTests
 		Assert.Equal(9, PlayerPrefs.GetInt("citylevelstatus"));
 	}
 
+	[Fact]
+	public void WinningLevelFifteenOpensTheNextAreaAndTheLastOpensNone()
+	{
+		var game = new Session();
+		PlayerPrefs.SetInt("citylevelstatus", 15);
+		game.Play("City_Level_15").Run("trigger Level_Objects/checkpoint \"Police Car/body\"");
+		Assert.Equal(15, PlayerPrefs.GetInt("citylevelstatus"));
+		Assert.Equal(1, PlayerPrefs.GetInt("nuclearlevelstatus"));
+		game.Run("click \"Canvas/Mission Successful Menu/next_level\"", "wait 2.5");
+		Assert.Equal("Nuclear_Levels", Application.loadedLevelName);
+		Assert.True(game.Get<growingbutton>("Canvas/Buttons/1").enabled);
+
+		game = new Session();
+		PlayerPrefs.SetInt("desertlevelstatus", 15);
+		game.Play("Desert_Level_15").Run("stay Level_Objects/depot Level_Objects/crate", "wait 0.3", "trigger Level_Objects/checkpoint \"Police Car/body\"");
+		Assert.True(game.Find("Canvas/Mission Successful Menu").activeSelf);
+		Assert.Equal(15, PlayerPrefs.GetInt("desertlevelstatus"));
+		Assert.DoesNotContain("exception", game.Load("Desert_Levels").Run("wait 0.1"));
+	}
+
 	[Theory]
 	[InlineData(0, "Well done! Now drive the load to the depot.")]
 	[InlineData(1, "Muito bem! Agora leve a carga ao depósito.")]
@@ -251,18 +273,16 @@ public class LevelTests
 	}
 
 	[Theory]
-	[InlineData("City_Level_13", true)]
-	[InlineData("Bonus_Level_1", false)]
-	public void TimerRunningOutEndsTheGameWithAVideoOfferAfterAGameOver(string scene, bool offered)
+	[InlineData("City_Level_13", "19.5", true)]
+	[InlineData("Bonus_Level_1", "29.5", false)]
+	public void TimerRunningOutEndsTheGameWithAVideoOfferAfterAGameOver(string scene, string almostOut, bool offered)
 	{
 		var game = new Session();
 		PlayerPrefs.SetInt("gameovercount", 1);
 		game.Load(scene);
-		game.Game.usegametimer = true;
-		game.Game.gametime = 3;
-		game.Run("wait 2");
+		game.Run("wait 2", "click \"Canvas/Mission Box\"", "click \"Canvas/Mission Box\"", "wait " + almostOut);
 		Assert.False(game.Find("Canvas/Gameover Menu").activeSelf);
-		game.Run("click \"Canvas/Mission Box\"", "click \"Canvas/Mission Box\"", "wait 3.2");
+		game.Run("wait 0.7");
 		Assert.True(game.Find("Canvas/Gameover Menu").activeSelf);
 		Assert.Equal(offered, game.Find("Canvas/Gameover Menu/video").activeSelf);
 	}
@@ -354,7 +374,7 @@ public class LevelTests
 		game.Run("release " + Controls + "head\"", "wait 0.1");
 		Assert.Equal(new Vector3(1132.8f, 144, 0), game.Find("Canvas/Control button/head").transform.position);
 		Assert.Equal(0f, game.Get<HingeJoint2D>("Excavator/back_boom").motor.motorSpeed);
-		game.Get<InputAxisScrollbar>("Canvas/Control button/scrollbar").HandleInput(0.75f);
+		game.Run("drag " + Controls + "scrollbar\" 0 540");
 		Assert.Equal(0.5f, CrossPlatformInputManager.GetAxisRaw("Vertical"));
 	}
 }

@@ -91,7 +91,9 @@ public class MenuTests
 		var game = new Session().Load("Main_Menu");
 		string opened = game.Run("wait 0.1", "click Canvas/facebook", "click Canvas/youtube", "click Canvas/twitter");
 		Assert.Equal(3, opened.Split("open URL").Length - 1);
-		Assert.DoesNotContain("open URL", game.Run("click Canvas/credits", "wait 0.1", "click Canvas/facebook"));
+		string underCredits = game.Run("click Canvas/credits", "click Canvas/facebook");
+		Assert.Contains("clicked Canvas/facebook", underCredits);
+		Assert.DoesNotContain("open URL", underCredits);
 		Assert.DoesNotContain("android:", game.Run("click Canvas/share"));
 	}
 

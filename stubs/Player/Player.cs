@@ -96,6 +96,8 @@ public class Player
 				var data = new PointerEventData { position = new Vector2(Number(a[1]), Number(a[2])) };
 				if (!pressed.Contains(dragged)) Press(dragged, data);
 				foreach (IDragHandler handler in dragged.GetComponents<IDragHandler>()) handler.OnDrag(data);
+				Wire dragWire = dragged.GetComponent<Wire>();
+				if (dragWire != null && dragWire.drag != null) dragWire.drag(data.position);
 				output.WriteLine("dragged " + a[0] + " to " + a[1] + " " + a[2]);
 				break;
 			case "key":

@@ -158,8 +158,9 @@ static class SceneTable
 	}
 }
 
-/// <summary>What the scene wires to a control: its click, and its pointer down and up (hold).</summary>
+/// <summary>What the scene wires to a control: its click, its pointer down and up (hold), and its drag to a screen point.</summary>
 class Wire : Component
 {
 	public Action click, down, up;
+	public Action<Vector2> drag;
 }

@@ -6,6 +6,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text.RegularExpressions;
 using UnityEngine;
+using UnityStandardAssets.CrossPlatformInput;
 
 static class Scenes
 {
@@ -316,6 +317,10 @@ static class Scenes
 			"Level_Objects/checkpoint0 | BoxCollider2D{isTrigger=1} checkpoint_script{missionstring=Drive to the yellow marker.;character=Sprites/characters/policeman} @30,0",
 			"!Level_Objects/checkpoint1 | BoxCollider2D{isTrigger=1} checkpoint_script{missionstring=Now park at the police station.;character=Sprites/characters/policeman} @60,0",
 		} },
+		{ "City_Level_15", new[] {
+			"Main Camera | game_script{checkpoints=Level_Objects/checkpoint}",
+			"Level_Objects/checkpoint | BoxCollider2D{isTrigger=1} checkpoint_script @30,0",
+		} },
 		{ "City_Level_1", new[] {
 			"Main Camera | shake_screen",
 			"!Main Camera/earthquake_audio | AudioSource{clip=9} eartquake_sound",
@@ -369,7 +374,7 @@ static class Scenes
 			"Level_Objects/container | SpriteRenderer @30,0", "Level_Objects/container/marker | SpriteRenderer Docks_Level_8",
 			"Level_Objects/cargo ship | Rigidbody2D Automatic_Ship @40,0",
 			"Level_Objects/barge | SpriteRenderer barge_sinking @50,0",
-			"Level_Objects/moored ship | Rigidbody2D HingeJoint2D Ship_hooked @60,0",
+			"Container Ship Hook/body | Ship_hooked", "Level_Objects/moored ship | Rigidbody2D BoxCollider2D @60,0",
 			"Level_Objects/waves | wavecreator{Brick=Level_Objects/waves/brick;offeset=3} @80,-2",
 			"Level_Objects/waves/brick | SpriteRenderer Rigidbody2D",
 		} },
@@ -385,9 +390,10 @@ static class Scenes
 			"!Level_Objects/checkpoint | BoxCollider2D{isTrigger=1} checkpoint_script @100,0",
 		} },
 		{ "Desert_Level_15", new[] {
-			"Main Camera | desert_Level_15_script{checkpoint=Level_Objects/checkpoint} game_script{useobjectspositioning=1;objectcount=1}",
+			"Main Camera | desert_Level_15_script{checkpoint=Level_Objects/checkpoint} game_script{useobjectspositioning=1;objectcount=1;usegametimer=1;gametime=90}",
 			Crate, Depot, "Level_Objects/checkpoint | BoxCollider2D{isTrigger=1} checkpoint_script @100,0",
 		} },
+		{ "Bonus_Level_1", new[] { "Main Camera | game_script{usegametimer=1;gametime=30}" } },
 		{ "Nuclear_Level_3", new[] {
 			"Main Camera | game_script{useobjectspositioning=1;objectcount=1}", Crate, Depot,
 			"Level_Objects/metro | SpriteRenderer metro @200,0",
@@ -410,8 +416,10 @@ static class Scenes
 		string leveltoload = area == "Bonus" ? "Main_Menu"
 			: number < 15 ? area + "_Level_" + (number + 1)
 			: next < Areas.Length ? Areas[next] + "_Levels" : "Main_Menu";
-		string reward = area == "Bonus" ? "" : area.ToLowerInvariant().Replace("docks", "dock") + "reward=1;";
-		lines.Add("Main Camera | game_script{" + reward + "currentlevel=" + number + ";rewardlevel=" + (number + 1)
+		// Level 15 opens level 1 of the next area; the last area's, and the bonus levels, open none.
+		string rewarded = area == "Bonus" ? null : number < 15 ? area : next < Areas.Length ? Areas[next] : null;
+		string reward = rewarded == null ? "" : rewarded.ToLowerInvariant().Replace("docks", "dock") + "reward=1;";
+		lines.Add("Main Camera | game_script{" + reward + "currentlevel=" + number + ";rewardlevel=" + (number < 15 ? number + 1 : 1)
 			+ ";leveltoload=" + leveltoload + ";vehicles=" + string.Join(",", order) + "}");
 		string[] extras;
 		if (LevelExtras.TryGetValue(scene, out extras)) lines.AddRange(extras);
@@ -436,6 +444,7 @@ static class Scenes
 		Hold(controls + "joint3Down", () => G.joint3action(-1), () => G.joint3action(0));
 		Click(controls + "jointhook", () => G.jointhookaction());
 		Click(controls + "Switch", () => G.switchvehicle());
+		WireOf(controls + "scrollbar").drag += point => On<InputAxisScrollbar>(controls + "scrollbar").HandleInput(point.y / Screen.height);
 		Click("Canvas/Pause Menu/resume", () => G.destroypausemenu());
 		Click("Canvas/Pause Menu/restart", () => { G.destroypausemenu(); G.restartlevel(); });
 		Click("Canvas/Pause Menu/mainmenu", () => { G.destroypausemenu(); G.loadlevel("Main_Menu"); });
