@@ -67,8 +67,8 @@ public class Load_Level : MonoBehaviour {
         // Activation is held back so the bar can finish animating before the scene switches.
         async.allowSceneActivation = false;
 
-        // The loop has no yield, so it runs within one frame and ends at the break once progress
-        // reaches 0.9, where Unity holds a load that is not allowed to activate.
+        // The loop yields a frame at a time and ends at the break once progress reaches 0.9,
+        // where Unity holds a load that is not allowed to activate.
         while (!async.isDone)
         {
             // The bar's scale is progress/4, so at 0.9 it is 0.225 wide; the progressbar component
@@ -81,6 +81,7 @@ public class Load_Level : MonoBehaviour {
                 loading.transform.FindChild("obj").FindChild("white").FindChild("green").transform.GetComponent<progressbar>().start = true;
                 break;
             }
+            yield return null;
         }
         yield return async;
     }

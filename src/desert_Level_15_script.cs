@@ -10,7 +10,7 @@ public class desert_Level_15_script : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		if (checkpoint.gameObject != null) {
+		if (checkpoint != null) {
 			GameObject maincamera = GameObject.Find("Main Camera");
 			if (maincamera.GetComponent<game_script>().objectsplaced == true) {
 				checkpoint.SetActive(true);

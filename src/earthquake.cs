@@ -23,7 +23,7 @@ public class earthquake : MonoBehaviour {
 	
 	void OnTriggerEnter2D (Collider2D coll) 
 	{	
-		if (coll.gameObject.transform.parent.name == "Police Car" && start == false) {
+		if (coll.gameObject.transform.parent != null && coll.gameObject.transform.parent.name == "Police Car" && start == false) {
 			start = true;
 			StartCoroutine(WaitAndStop());
 			GameObject maincamera = GameObject.Find("Main Camera");

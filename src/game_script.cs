@@ -1345,8 +1345,8 @@ public class game_script : MonoBehaviour {
 	/// </summary>
 	public void createpausemenu(){
 
-		//Do not display the pausemenu if gameover menu and mission successful menu is displayed
-		if(!displaymissionsuccessfulwindow || !displaygameoverwindow){
+		//Do not display the pausemenu if gameover menu or mission successful menu is displayed
+		if(!displaymissionsuccessfulwindow && !displaygameoverwindow){
 			GameObject controllingbuttons = GameObject.Find ("Canvas").transform.FindChild ("Control button").gameObject;
 			controllingbuttons.SetActive (false);
 			GameObject pausemenu = GameObject.Find ("Canvas").transform.FindChild ("Pause Menu").gameObject;
@@ -2252,6 +2252,7 @@ public class game_script : MonoBehaviour {
 				loading.transform.FindChild ("obj").FindChild ("white").FindChild ("green").transform.GetComponent <progressbar>().start = true;
 				break;
 			}
+			yield return null;
 		}
 		yield return async;
 	}

@@ -81,6 +81,8 @@ public class tilte_script : MonoBehaviour {
 				credits.transform.FindChild("Scrolling Object").FindChild("Text").gameObject.GetComponent<credits>().creditsreset();
 			}else if(settings.activeSelf){
 				settings.SetActive(false);
+			}else if(language.activeSelf){
+				language.SetActive(false);
 			}else{
 				Application.Quit ();
 			}

@@ -267,7 +267,8 @@ public class LevelTests
 		Assert.True(game.Find("Canvas/Gameover Menu").activeSelf);
 		Assert.False(game.Find("Canvas/Gameover Menu/video").activeSelf);
 		Assert.Null(game.Find("Level_Objects/mine"));
-		game.Run("click \"Canvas/Gameover Menu/restart\"", "wait 0.3");
+		// The app paused while the restart's click plays shows no pause menu over the game over.
+		game.Run("click \"Canvas/Gameover Menu/restart\"", "pause", "wait 0.3");
 		Assert.Equal(1, PlayerPrefs.GetInt("gameovercount"));
 		Assert.Contains("scene City_Level_13 loaded", game.Output.ToString());
 	}

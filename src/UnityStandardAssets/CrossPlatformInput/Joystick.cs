@@ -62,6 +62,12 @@ namespace UnityStandardAssets.CrossPlatformInput
 				// 100, so small tilts stop the joints.
 				float resultant = 10 * poinerx*(10 * poinerx) + 10 * pointery*(10 * pointery);
 				float min = 10 * minvalue * (10 * minvalue);
+				// The angle is mapped into 0..360 for the sector tests in joystickfunctions.
+				pointermag = Mathf.Atan2 (poinerx, pointery) * Mathf.Rad2Deg;
+				if (pointermag < 0) 
+					angle = pointermag + 360;
+				else
+					angle = pointermag;
 				if (resultant > min) 
 				{
 					joystickfunctions ();
@@ -69,13 +75,6 @@ namespace UnityStandardAssets.CrossPlatformInput
 				{
 					stopjoystickfunctions ();
 				}
-
-				// The angle is mapped into 0..360 for the sector tests in joystickfunctions.
-				pointermag = Mathf.Atan2 (poinerx, pointery) * Mathf.Rad2Deg;
-				if (pointermag < 0) 
-					angle = pointermag + 360;
-				else
-					angle = pointermag;
 
 
 			}
