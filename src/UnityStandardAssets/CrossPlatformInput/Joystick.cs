@@ -53,21 +53,21 @@ namespace UnityStandardAssets.CrossPlatformInput
 			void FixedUpdate()
 			{
 				float minvalue = 0.6f;
-				float pointermag;
-				// Vertical goes into poinerx and horizontal into pointery, so Atan2(vertical,
-				// horizontal) gives a standard angle with 0 to the right and 90 straight up.
-				float poinerx = CrossPlatformInputManager.GetAxisRaw("Vertical");
-				float pointery = CrossPlatformInputManager.GetAxisRaw("Horizontal");
+				float pointerangle;
+				// Atan2(vertical, horizontal) gives a standard angle with 0 to the right and 90
+				// straight up.
+				float pointery = CrossPlatformInputManager.GetAxisRaw("Vertical");
+				float pointerx = CrossPlatformInputManager.GetAxisRaw("Horizontal");
 				// The squared length is compared with the dead zone 0.6 squared, both scaled by
 				// 100, so small tilts stop the joints.
-				float resultant = 10 * poinerx*(10 * poinerx) + 10 * pointery*(10 * pointery);
+				float resultant = 10 * pointery*(10 * pointery) + 10 * pointerx*(10 * pointerx);
 				float min = 10 * minvalue * (10 * minvalue);
 				// The angle is mapped into 0..360 for the sector tests in joystickfunctions.
-				pointermag = Mathf.Atan2 (poinerx, pointery) * Mathf.Rad2Deg;
-				if (pointermag < 0) 
-					angle = pointermag + 360;
+				pointerangle = Mathf.Atan2 (pointery, pointerx) * Mathf.Rad2Deg;
+				if (pointerangle < 0) 
+					angle = pointerangle + 360;
 				else
-					angle = pointermag;
+					angle = pointerangle;
 				if (resultant > min) 
 				{
 					joystickfunctions ();
