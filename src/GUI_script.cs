@@ -103,10 +103,10 @@ public class GUI_script : MonoBehaviour {
 		// These two buttons are given a fixed 53 by 53 size each frame, so they do not scale with
 		// the screen.
 		joint4up.GetComponent<RectTransform> ().sizeDelta = new Vector2 (53f, 53f);
-		Vector3 joint41uppos = joint4up.transform.position;
-		joint41uppos.x = ((screenwidth));
-		joint41uppos.y = (10f * screenheight);
-		joint4up.transform.position = joint41uppos;
+		Vector3 joint4uppos = joint4up.transform.position;
+		joint4uppos.x = ((screenwidth));
+		joint4uppos.y = (10f * screenheight);
+		joint4up.transform.position = joint4uppos;
 
 		GameObject joint4down = (transform.FindChild ("Control button").FindChild ("joint3Down")).gameObject;
 		joint4down.GetComponent<RectTransform> ().sizeDelta = new Vector2 (53f, 53f);
