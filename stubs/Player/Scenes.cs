@@ -293,8 +293,7 @@ static class Scenes
 	/// <summary>Lines a level adds or changes over the common level, by scene name.</summary>
 	static readonly Dictionary<string, string[]> LevelExtras = new Dictionary<string, string[]> {
 		{ "City_Level_4", new[] {
-			"Main Camera | game_script{useobjectspositioning=1;objectcount=1;usenocheckpointarrangedetector=1}",
-			"Level_Objects/crate | Rigidbody2D BoxCollider2D @22,0",
+			"Main Camera | game_script{useobjectspositioning=1;objectcount=1;usenocheckpointarrangedetector=1}", Crate,
 			"Level_Objects/depot | BoxCollider2D{isTrigger=1} position_detector{target=Level_Objects/crate;index=0} @40,0",
 		} },
 		{ "City_Level_8", new[] {
@@ -309,8 +308,7 @@ static class Scenes
 			"Level_Objects/truck bed | BoxCollider2D{isTrigger=1} fill_detector{objects=Level_Objects/crate} @58,0",
 		} },
 		{ "City_Level_9", new[] {
-			"Main Camera | game_script{usefire=1;firecount=1;usenocheckpointfire=1}",
-			"Level_Objects/Fire | SpriteRenderer BoxCollider2D{isTrigger=1} fire_script{waterneeded=3} @30,0",
+			"Main Camera | game_script{usefire=1;firecount=1;usenocheckpointfire=1}", HiddenFire.Substring(1),
 		} },
 		{ "City_Level_12", new[] {
 			"Main Camera | game_script{checkpoints=Level_Objects/checkpoint0,Level_Objects/checkpoint1}",
@@ -401,7 +399,7 @@ static class Scenes
 		{ "City_Level_13", new[] {
 			"Main Camera | game_script{usegametimer=1;gametime=20}",
 			"Level_Objects/mine | SpriteRenderer BoxCollider2D mine_script{target=Police Car/body} @20,0",
-			"!Level_Objects/mine/explosion | SpriteRenderer Animation{clip=1.4} AudioSource{clip=1} explosion{explosion_sound=Level_Objects/mine/explosion}",
+			Blast("Level_Objects/mine/explosion", "explosion"),
 		} },
 	};
 
