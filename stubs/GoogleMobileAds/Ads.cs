@@ -39,7 +39,7 @@ namespace GoogleMobileAds.Api
 
 		public BannerView(string adUnitId, AdSize adSize, AdPosition position) { this.position = position; }
 
-		public void LoadAd(AdRequest request) { UnityEngine.Engine.Output.WriteLine("ad: banner shown at " + position); }
+		public void LoadAd(AdRequest request) { Show(); }
 
 		public void Show() { UnityEngine.Engine.Output.WriteLine("ad: banner shown at " + position); }
 

@@ -43,11 +43,7 @@ namespace UnityEngine
 			return Answer<T>(typeof(T) == typeof(string) ? fieldName : className + "." + fieldName);
 		}
 
-		public T CallStatic<T>(string methodName, params object[] args)
-		{
-			Print(className + "." + methodName, args);
-			return Answer<T>(className + "." + methodName + "()");
-		}
+		public T CallStatic<T>(string methodName, params object[] args) { return Call<T>(methodName, args); }
 	}
 
 	public class AndroidJavaClass : AndroidJavaObject

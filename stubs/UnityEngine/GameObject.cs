@@ -84,8 +84,7 @@ namespace UnityEngine
 
 		static void Collect<T>(GameObject go, List<T> found)
 		{
-			foreach (Component c in go.components)
-				if (c is T t && !c.destroyed) found.Add(t);
+			found.AddRange(go.GetComponents<T>());
 			foreach (Transform child in go.transform.children)
 				if (child.gameObject.active) Collect(child.gameObject, found);
 		}
